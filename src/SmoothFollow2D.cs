@@ -1,0 +1,45 @@
+/*
+ * Eases this object's x and y toward the target's position every frame with Mathf.SmoothDamp, so
+ * it trails the target and settles over about smoothTime seconds. Each axis keeps its own
+ * component of velocity from frame to frame, and z is never changed.
+ */
+using System;
+using UnityEngine;
+
+[Serializable]
+public class SmoothFollow2D : MonoBehaviour
+{
+	public Transform target;
+	public float smoothTime = 0.3f;
+
+	private Transform thisTransform;
+	private Vector2 velocity;
+
+	public virtual void Start()
+	{
+		this.thisTransform = base.transform;
+	}
+
+	public virtual void Update()
+	{
+		float num = Mathf.SmoothDamp(this.thisTransform.position.x, this.target.position.x, ref this.velocity.x, this.smoothTime);
+		Vector3 position = this.thisTransform.position;
+		float x2;
+		Vector3 vector;
+		float x;
+		position.x = x = (x2 = num);
+		Vector3 position2;
+		this.thisTransform.position = (position2 = (vector = position));
+		// The position is read again after the x write, so the y step keeps the new x.
+		float num2 = Mathf.SmoothDamp(this.thisTransform.position.y, this.target.position.y, ref this.velocity.y, this.smoothTime);
+		Vector3 vector2 = this.thisTransform.position;
+		float y2;
+		vector2.y = (y2 = num2);
+		Vector3 position3;
+		this.thisTransform.position = (position3 = vector2);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

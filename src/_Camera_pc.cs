@@ -1,0 +1,86 @@
+/*
+ * Pans the camera with horizontal mouse movement while game_start is set, which Start turns on,
+ * and pulls x back into -5.2 to 10.4 when it strays. Setting mangto_cam_pos plays dead_cam once
+ * but leaves game_start on.
+ */
+using System;
+using UnityEngine;
+
+[Serializable]
+public class _Camera_pc : MonoBehaviour
+{
+	public static bool game_start;
+
+	public float Speed_x = 0.1f;
+
+	public float Speed_y = 0.1f;
+
+	public static bool mangto_cam_pos;
+	public static float x_pos;
+	public float y_pos;
+	public GameObject other;
+
+	public bool dead_cam_ani;
+
+	static _Camera_pc()
+	{
+		_Camera_pc.game_start = false;
+		_Camera_pc.mangto_cam_pos = false;
+		_Camera_pc.x_pos = (float)0;
+	}
+
+	public virtual void Start()
+	{
+		_Camera_pc.game_start = true;
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		int mang_life = _mangto_life.mang_life;
+		if (_Camera_pc.mangto_cam_pos == flag)
+		{
+			if (this.dead_cam_ani != flag)
+			{
+				this.dead_cam_ani = flag;
+				this.dead_cam();
+			}
+		}
+		if (_Camera_pc.game_start != flag)
+		{
+			return;
+		}
+		float axis = Input.GetAxis("Mouse X");
+		float num = this.Speed_x * axis;
+		_Camera_pc.x_pos = this.transform.position.x;
+		// Inside the range the translate runs twice per frame: with a Mouse X axis of 1 and
+		// Speed_x 0.1, the camera moves 0.2 units. x_pos is taken before both moves, so the clamp
+		// acts on the next frame.
+		this.transform.Translate(num, (float)0, (float)0);
+		if (_Camera_pc.x_pos >= -5.2f && _Camera_pc.x_pos <= 10.4f)
+		{
+			this.transform.Translate(num, (float)0, (float)0);
+		}
+		else if (_Camera_pc.x_pos < -5.2f)
+		{
+			Vector3 position = this.transform.position;
+			position.x = -5.2f;
+			this.transform.position = position;
+		}
+		else if (_Camera_pc.x_pos > 10.4f)
+		{
+			Vector3 position2 = this.transform.position;
+			position2.x = 10.4f;
+			this.transform.position = position2;
+		}
+	}
+
+	public virtual void dead_cam()
+	{
+		this.animation.Play("dead_cam");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class _title_button_on : MonoBehaviour
+{
+	public Texture2D bu_null; 
+	public Texture2D bu_on; 
+	
+	public virtual void Update () {
+		bool h = true;
+		bool a = _title_logo.title_button_on;
+		if (a == h) {
+			guiTexture.texture = bu_on;
+		} else {
+			guiTexture.texture = bu_null;
+		}
+	}
+	public virtual void Main () {
+	}
+}
