@@ -53,10 +53,7 @@ public class _Camera_pc : MonoBehaviour
 		float axis = Input.GetAxis("Mouse X");
 		float num = this.Speed_x * axis;
 		_Camera_pc.x_pos = this.transform.position.x;
-		// Inside the range the translate runs twice per frame: with a Mouse X axis of 1 and
-		// Speed_x 0.1, the camera moves 0.2 units. x_pos is taken before both moves, so the clamp
-		// acts on the next frame.
-		this.transform.Translate(num, (float)0, (float)0);
+		// x_pos is taken before the move, so the clamp acts on the next frame.
 		if (_Camera_pc.x_pos >= -5.2f && _Camera_pc.x_pos <= 10.4f)
 		{
 			this.transform.Translate(num, (float)0, (float)0);
