@@ -36,7 +36,7 @@ public class Session
 		Lines.Select(l => (t: double.Parse(l.Split(' ')[0]), l)).Where(x => x.t >= from && Shows(x.l, what))
 			.Select(x => x.t).DefaultIfEmpty(-1).First();
 
-	public int Count(string what) => Lines.Count(l => Shows(l, what));
+	public int Count(string what, double from = 0) => Lines.Count(l => double.Parse(l.Split(' ')[0]) >= from && Shows(l, what));
 
 	// True when the object quit and the program ended with that frame.
 	public bool Quit(string name) => At(name + " quit") >= 0 && At(name + " quit") == double.Parse(Lines[^1].Split(' ')[0]);
