@@ -80,7 +80,7 @@ namespace UnityEngine
 
 		internal static void End()
 		{
-			foreach (GameObject go in windows.Keys.Where(go => !drawn.ContainsKey(go)))
+			foreach (GameObject go in windows.Keys.Where(go => !drawn.ContainsKey(go) && go))
 				Engine.Show(go, "window closed");
 			windows = drawn;
 			Input.click = false;

@@ -89,11 +89,7 @@ namespace UnityEngine
 		public ParticleEmitter particleEmitter => gameObject.GetComponent<ParticleEmitter>();
 	}
 
-	public class Behaviour : Component
-	{
-	}
-
-	public class MonoBehaviour : Behaviour
+	public class MonoBehaviour : Component
 	{
 		internal bool started;
 
