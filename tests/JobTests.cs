@@ -148,6 +148,7 @@ public class JobTests
 		var s = Session.Play("game", "wait 26");
 		Assert.Equal(0, s.At("wolf(Clone) spawn -8 0 5"));
 		Assert.Equal(0.03, s.At("wolf(Clone) animation w01_walk"));
+		Assert.True(s.At("wolf(Clone) animation w01_jump") > 0);
 		Assert.InRange(s.At("danger texture damage_img"), 19.2, 19.4);
 		Assert.InRange(s.At("sound sound mangto_attack volume 1"), 23.4, 23.8);
 		double attack = s.At("sound sound mangto_attack volume 1");

@@ -36,8 +36,6 @@ namespace UnityEngine
 			if (now != before) Show(go, now);
 		}
 
-		internal static void Add(GameObject go) => Objects.Add(go);
-
 		internal static IEnumerable<T> All<T>() where T : Component =>
 			Objects.Where(o => !o.destroyed).SelectMany(o => o.components.OfType<T>().Where(c => !c.destroyed));
 

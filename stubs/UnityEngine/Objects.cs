@@ -37,7 +37,7 @@ namespace UnityEngine
 					else if (f.GetValue(c) == source)
 						f.SetValue(c, clone);
 				}
-			Engine.Add(clone);
+			Engine.Objects.Add(clone);
 			Engine.Show(clone, $"spawn {Engine.F(position.x)} {Engine.F(position.y)} {Engine.F(position.z)}");
 			foreach (Component c in clone.components.ToArray())
 				Engine.Send(c, "Main");
