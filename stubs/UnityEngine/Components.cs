@@ -45,7 +45,7 @@ namespace UnityEngine
 		public Color color
 		{
 			get => tint;
-			set { Engine.Change(owner, $"color {Engine.F(value.r)} {Engine.F(value.g)} {Engine.F(value.b)}", $"color {Engine.F(tint.r)} {Engine.F(tint.g)} {Engine.F(tint.b)}"); tint = value; }
+			set { Engine.Change(owner, "color " + Engine.Rgb(value), "color " + Engine.Rgb(tint)); tint = value; }
 		}
 	}
 
@@ -180,7 +180,7 @@ namespace UnityEngine
 
 		void Shine()
 		{
-			string now = $"light {Engine.F(tint.r)} {Engine.F(tint.g)} {Engine.F(tint.b)} {Engine.F(level)}";
+			string now = $"light {Engine.Rgb(tint)} {Engine.F(level)}";
 			Engine.Change(gameObject, now, shown);
 			shown = now;
 		}

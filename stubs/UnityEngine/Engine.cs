@@ -28,6 +28,8 @@ namespace UnityEngine
 
 		internal static string F(float v) => Math.Round(v, 2).ToString("0.##", Invariant);
 
+		internal static string Rgb(Color c) => $"{F(c.r)} {F(c.g)} {F(c.b)}";
+
 		internal static void Show(GameObject go, string text) =>
 			Out.WriteLine($"{unscaled.ToString("0.00", Invariant)} {go?.name ?? "engine"} {text}");
 
