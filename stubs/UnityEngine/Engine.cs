@@ -74,7 +74,7 @@ namespace UnityEngine
 		}
 
 		// Builds the named scene; its objects' Main runs at once.
-		public static void Load(string scene)
+		static void Load(string scene)
 		{
 			foreach (GameObject go in Objects) go.destroyed = true;
 			Objects.Clear();

@@ -94,9 +94,8 @@ namespace UnityEngine
 			Camera camera = Camera.main;
 			if (!camera) return null;
 			Ray ray = camera.ScreenPointToRay(Input.mousePosition);
-			RaycastHit hit;
-			return Engine.All<Collider>().Where(c => c.Raycast(ray, out hit, 1000))
-				.OrderBy(c => { c.Raycast(ray, out hit, 1000); return hit.distance; }).FirstOrDefault();
+			return Engine.All<Collider>().Select(c => (c, hits: c.Raycast(ray, out RaycastHit hit, 1000), hit.distance))
+				.Where(x => x.hits).OrderBy(x => x.distance).Select(x => x.c).FirstOrDefault();
 		}
 	}
 }
