@@ -167,8 +167,9 @@ public static class Program
 		GameObject go = Obj(typeof(T).Name.TrimStart('_'), typeof(T));
 		go.transform.position = new Vector3(-8, 0, 5);
 		go.transform.rotation = Quaternion.Euler(0, 90, 0);
-		go.GetComponent<T>().GetType().GetField("projectile").SetValue(go.GetComponent<T>(), prefab);
-		return go.GetComponent<T>();
+		T spawner = go.GetComponent<T>();
+		typeof(T).GetField("projectile").SetValue(spawner, prefab);
+		return spawner;
 	}
 
 	// The settings window's resume button gets a place of its own; by default it lies under bu02.

@@ -236,14 +236,9 @@ public class JobTests
 		Assert.Equal(1, s.Count("sound sound s_boy volume 1"));
 		Assert.Equal(0.6, s.At("sound sound g_fire volume 0"));
 		Assert.Equal(0.6, s.At("bg_music volume 0", 0.1));
-		Program.opening = false;
-		try
-		{
-			var boy = Session.Play("game", () => _BG_music2.boy_bg_on = true, "wait 0.1");
-			Assert.Equal(0, boy.At("bg_music2 sound bg_boy volume 1"));
-			Assert.True(Session.Find<_BG_music2>().audio.loop);
-		}
-		finally { Program.opening = true; }
+		var boy = Session.PlayWithoutOpening("game", () => _BG_music2.boy_bg_on = true, "wait 0.1");
+		Assert.Equal(0, boy.At("bg_music2 sound bg_boy volume 1"));
+		Assert.True(Session.Find<_BG_music2>().audio.loop);
 	}
 
 	[Fact]
@@ -274,43 +269,33 @@ public class JobTests
 	[Fact]
 	public void Pc_pointer_follows_the_mouse_until_play_starts()
 	{
-		Program.opening = false;
-		try
-		{
-			var s = Session.Play("game", () => _mouse_area.mouse_event = true, "mouse 300 200", "wait 0.1", "mouse 480 520", "wait 0.5",
-				() => _Camera.game_start = true, "wait 0.1", () => _mouse_area.target_destroy = true, "wait 0.1");
-			Assert.Equal(0, s.At("mouse_pointer label mouse_out 300 440"));
-			Assert.Equal(0.1, s.At("mouse_pointer label mouse_in 480 120"));
-			Assert.Equal(1, s.Count("sound sound s_target volume 1"));
-			Assert.Equal(0.6, s.At("mouse_pointer texture nulls"));
-			Assert.Equal(0.7, s.At("mouse_area destroyed"));
-		}
-		finally { Program.opening = true; }
+		var s = Session.PlayWithoutOpening("game", () => _mouse_area.mouse_event = true, "mouse 300 200", "wait 0.1", "mouse 480 520", "wait 0.5",
+			() => _Camera.game_start = true, "wait 0.1", () => _mouse_area.target_destroy = true, "wait 0.1");
+		Assert.Equal(0, s.At("mouse_pointer label mouse_out 300 440"));
+		Assert.Equal(0.1, s.At("mouse_pointer label mouse_in 480 120"));
+		Assert.Equal(1, s.Count("sound sound s_target volume 1"));
+		Assert.Equal(0.6, s.At("mouse_pointer texture nulls"));
+		Assert.Equal(0.7, s.At("mouse_area destroyed"));
 	}
 
 	[Fact]
 	public void Other_displays_follow_their_flags()
 	{
 		float gap = 0;
-		Program.opening = false;
-		try
-		{
-			var s = Session.Play("game", "wait 0.1", () => _Camera.game_start = true, "tilt -0.4", "wait 0.5",
-				() => gap = CameraX - Session.Find<_gun_hidden>().transform.position.x,
-				() => { _guns.san_tans = true; _ink.muck_fire = true; HSController.test = true; }, "wait 4");
-			Assert.Equal(0, s.At("gun hidden"));
-			Assert.Equal(0.1, s.At("gun shown"));
-			Assert.InRange(gap, 0.1, 3);
-			Assert.True(s.At("san_tan_view texture san_tan_on_0", 0.6) > 0 && s.At("san_tan_view texture san_tan_on_1", 0.6) > 0);
-			Assert.Equal(0.6, s.At("ink texture img01"));
-			Assert.Equal(0.6, s.At("ink alpha 0.0"));
-			Assert.InRange(s.At("ink alpha 0.5"), 1.5, 1.7);
-			Assert.InRange(s.At("ink alpha 0.0", 0.7), 3.5, 3.7);
-			Assert.Equal(0.6, s.At("txt2 text True"));
-			Assert.Equal(0.13, s.At("wolf(Clone) texture material1"));
-			Assert.Equal(WrapMode.Loop, Session.Find<_BG>().animation.wrapMode);
-			Assert.Equal(WrapMode.Loop, Session.Find<_pul_ani>().animation.wrapMode);
-		}
-		finally { Program.opening = true; }
+		var s = Session.PlayWithoutOpening("game", "wait 0.1", () => _Camera.game_start = true, "tilt -0.4", "wait 0.5",
+			() => gap = CameraX - Session.Find<_gun_hidden>().transform.position.x,
+			() => { _guns.san_tans = true; _ink.muck_fire = true; HSController.test = true; }, "wait 4");
+		Assert.Equal(0, s.At("gun hidden"));
+		Assert.Equal(0.1, s.At("gun shown"));
+		Assert.InRange(gap, 0.1, 3);
+		Assert.True(s.At("san_tan_view texture san_tan_on_0", 0.6) > 0 && s.At("san_tan_view texture san_tan_on_1", 0.6) > 0);
+		Assert.Equal(0.6, s.At("ink texture img01"));
+		Assert.Equal(0.6, s.At("ink alpha 0.0"));
+		Assert.InRange(s.At("ink alpha 0.5"), 1.5, 1.7);
+		Assert.InRange(s.At("ink alpha 0.0", 0.7), 3.5, 3.7);
+		Assert.Equal(0.6, s.At("txt2 text True"));
+		Assert.Equal(0.13, s.At("wolf(Clone) texture material1"));
+		Assert.Equal(WrapMode.Loop, Session.Find<_BG>().animation.wrapMode);
+		Assert.Equal(WrapMode.Loop, Session.Find<_pul_ani>().animation.wrapMode);
 	}
 }

@@ -30,6 +30,14 @@ public class Session
 		return screen;
 	}
 
+	// Plays with the example's opening off, to see the scene before play starts.
+	public static Session PlayWithoutOpening(string scene, params object[] steps)
+	{
+		Program.opening = false;
+		try { return Play(scene, steps); }
+		finally { Program.opening = true; }
+	}
+
 	// The time of the first line whose text after the time starts with what, from a time on; -1 when
 	// there is none.
 	public double At(string what, double from = 0) =>
