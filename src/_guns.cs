@@ -15,6 +15,8 @@ public class _guns : MonoBehaviour {
 	// Use this for initialization
 	void  Start (){
 		tan_num=5;
+		tan_loads = false;
+		fire_shot = false;
 	}
 	void  Update (){
 		if(_Camera.game_start == true)

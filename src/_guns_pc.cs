@@ -11,13 +11,15 @@ public class _guns_pc : MonoBehaviour {
 	
 	// Use this for initialization
 	void  Start (){
-	
+		tan_num=5;
+		tan_loads = false;
 	}
 	void  Update (){
 		if(_Camera.game_start == true)
 		{
 		if(Input.GetKeyDown(KeyCode.S) && tan_num >= 1 && !san_tans)
 		{
+			tan_num-=1;
 			_gun_ani.fire_on = true;
 			_target_point.target_img = true;
 			_sound.gun_fire = true;
@@ -31,6 +33,7 @@ public class _guns_pc : MonoBehaviour {
 		}
 		if(Input.GetKeyDown(KeyCode.S) && Input.GetKeyDown(KeyCode.S) && tan_num >= 1 && san_tans == true)
 		{
+			tan_num-=1;
 			_gun_ani.fire_on = true;
 			_target_point.target_img = true;
 			_sound.gun_fire = true;

@@ -32,7 +32,7 @@ public class _mangto_life : MonoBehaviour {
 			{
 				addd_life();
 			}
-		if(mang_life == 0 && !game_end)
+		if(mang_life <= 0 && !game_end)
 		{
 			guiTexture.texture = life_img00;
 			game_end = true;

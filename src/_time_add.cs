@@ -60,8 +60,8 @@
 		public float h_y;
 
 		/// <summary>
-		/// Update sets this just before starting a count coroutine, which clears it again before
-		/// its first yield.
+		/// Update sets this just before starting a count coroutine, which clears it again at its
+		/// end.
 		/// </summary>
 		public bool add;
 
@@ -90,10 +90,7 @@
 			{
 				return;
 			}
-			// StartCoroutine runs the coroutine up to its first yield at once. add is therefore
-			// already false again when the next check below runs, so another flag raised in the
-			// same frame starts its own pop-up. A flag stays raised for the full second, so this
-			// check also matches on later frames until then.
+			// add stays set while a pop-up shows, so a flag raised meanwhile waits for it to end.
 			if (add10 == yes && !add)
 			{
 				add = true;
@@ -142,7 +139,6 @@
 			bool yes = true;
 			if (add == yes)
 			{
-				add = false;
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
 				guiTexture.texture = point_10;
@@ -150,6 +146,7 @@
 				guiTexture.texture = point_null;
 				transform.position = new Vector3(_x, _y, 0.00F);
 				add10 = false;
+				add = false;
 			}
 		}
 
@@ -158,7 +155,6 @@
 			bool yes = true;
 			if (add == yes)
 			{
-				add = false;
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
 				guiTexture.texture = point_20;
@@ -166,6 +162,7 @@
 				guiTexture.texture = point_null;
 				transform.position = new Vector3(_x, _y, 0.00F);
 				add20 = false;
+				add = false;
 			}
 		}
 
@@ -174,7 +171,6 @@
 			bool yes = true;
 			if (add == yes)
 			{
-				add = false;
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
 				guiTexture.texture = point_30;
@@ -182,6 +178,7 @@
 				guiTexture.texture = point_null;
 				transform.position = new Vector3(_x, _y, 0.00F);
 				add30 = false;
+				add = false;
 			}
 		}
 
@@ -190,7 +187,6 @@
 			bool yes = true;
 			if (add == yes)
 			{
-				add = false;
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
 				guiTexture.texture = point_40;
@@ -198,6 +194,7 @@
 				guiTexture.texture = point_null;
 				transform.position = new Vector3(_x, _y, 0.00F);
 				add40 = false;
+				add = false;
 			}
 		}
 
@@ -206,7 +203,6 @@
 			bool yes = true;
 			if (add == yes)
 			{
-				add = false;
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
 				guiTexture.texture = point_50;
@@ -214,6 +210,7 @@
 				guiTexture.texture = point_null;
 				transform.position = new Vector3(_x, _y, 0.00F);
 				add50 = false;
+				add = false;
 			}
 		}
 
@@ -222,7 +219,6 @@
 			bool yes = true;
 			if (add == yes)
 			{
-				add = false;
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
 				guiTexture.texture = point_60;
@@ -230,6 +226,7 @@
 				guiTexture.texture = point_null;
 				transform.position = new Vector3(_x, _y, 0.00F);
 				add60 = false;
+				add = false;
 			}
 		}
 
@@ -238,7 +235,6 @@
 			bool yes = true;
 			if (add == yes)
 			{
-				add = false;
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
 				guiTexture.texture = point_70;
@@ -248,6 +244,7 @@
 				// the same place.
 				transform.position = new Vector3(_x, _y, 0.00F);
 				add70 = false;
+				add = false;
 			}
 		}
 

@@ -1,7 +1,7 @@
 	/*
 	 * Shows the score from the static count on this GUI text while the game runs, in orange by
 	 * default (R 1, G 0.6, B 0 unless set). Raising font_color turns the text blue for 1 second
-	 * through font_col. Raising tan_miss is consumed once and takes 5 off total_count.
+	 * through font_col. Raising tan_miss is consumed once and takes 5 off count.
 	 */
 	using System.Collections;
 	using Boo.Lang.Runtime;
@@ -77,7 +77,7 @@
 				return;
 			}
 			tan_miss = false;
-			total_count = checked(total_count - 5);
+			count = checked(count - 5);
 		}
 
 		public virtual IEnumerator font_col()

@@ -21,9 +21,9 @@ public class _title_wolf : MonoBehaviour
 			wolf_cry = false;
 			texture_on = true;
 			StartCoroutine_Auto(wolf_crying());
-			if (Input.GetKeyUp(KeyCode.Escape)) {
-				Application.Quit();
-			}
+		}
+		if (Input.GetKeyUp(KeyCode.Escape)) {
+			Application.Quit();
 		}
 	}
 	

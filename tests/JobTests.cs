@@ -140,6 +140,16 @@ public class JobTests
 		Assert.Equal(0.7, s.At("target_point texture target_img01"));
 		Assert.Equal(2.73, s.At("tan_num text 5", 0.1));
 		Assert.Equal(6, s.Count("tan(Clone) spawn 0 0 0"));
+		var pc = Session.Play("game", "wait 0.1", "key S\nwait 0.1\nkey S\nwait 0.1\nkey S\nwait 0.1", "key S\nwait 0.1\nkey S\nwait 0.1\nkey S\nwait 0.1",
+			"key A", "wait 2.1", "key S", "wait 0.1");
+		Assert.Equal(6, pc.Count("tan(Clone) spawn"));
+		Assert.Equal(0.7, pc.At("sound sound g_reload"));
+		// A reload cut short by going to the title does not lock either gun in the next game.
+		var again = Session.Play("game", "wait 0.1", "touch 860 50", "key S", "wait 0.1", "touch 100 50", "key A", "wait 0.1",
+			"key I", "wait 0.1", "click 513 442", "wait 3.5", "touch 480 50", "wait 0.2", "touch 860 50", "wait 0.2",
+			"touch 860 50", "key S", "wait 0.1", "touch 100 50", "key A", "wait 0.1");
+		Assert.Equal(4, again.Count("tan(Clone) spawn"));
+		Assert.Equal(2, again.Count("sound sound g_reload"));
 	}
 
 	[Fact]
@@ -161,7 +171,8 @@ public class JobTests
 	[Fact]
 	public void Shooting_a_wolf_scores_10()
 	{
-		var s = Session.Play("game", "wait 18.5", "tilt -0.4", "wait 1", "tilt 0", "wait 0.5", "touch 860 50", "wait 3");
+		var s = Session.Play("game", "wait 18.5", "tilt -0.4", "wait 1", "tilt 0", "wait 0.5", "touch 860 50", "wait 3",
+			() => _times.tan_miss = true, "wait 0.1");
 		double dead = s.At("sound sound w_dead volume 1");
 		Assert.InRange(dead, 20, 20.5);
 		Assert.Equal(dead, s.At("wolf(Clone) animation w01_dead"));
@@ -171,6 +182,7 @@ public class JobTests
 		Assert.Equal(dead, s.At("time_add texture point_10"), 1);
 		Assert.Equal(dead, s.At("danger texture damage_null", 19), 1);
 		Assert.Equal(dead + 2, s.At("wolf(Clone) destroyed", dead), 1);
+		Assert.True(s.At("times text 5", dead) > dead);
 	}
 
 	[Fact]
@@ -208,6 +220,11 @@ public class JobTests
 		Assert.Equal(end, s.At("life timescale 0.3"));
 		Assert.Equal(end + 0.03, s.At("Main Camera animation dead_cam"), 2);
 		Assert.Equal(end + 10, s.At("engine scene game_over"), 1);
+		// At 1 life a wolf's attack and a shot cost a life each between two looks at the lives.
+		var twice = Session.Play("game", "tilt -0.4", "wait 2", "tilt 0", () => _mangto_life.mang_life = 2, "touch 860 50", "wait 21.37",
+			"touch 860 50", "wait 11");
+		Assert.InRange(twice.At("mangto animation mangto_damage2", 3) - twice.At("mangto animation mangto_damage", 3), 0.02, 0.05);
+		Assert.True(twice.At("engine scene game_over") > 0);
 	}
 
 	[Fact]
