@@ -140,8 +140,8 @@ public class JobTests
 		Assert.Equal(0.7, s.At("target_point texture target_img01"));
 		Assert.Equal(2.73, s.At("tan_num text 5", 0.1));
 		Assert.Equal(6, s.Count("tan(Clone) spawn 0 0 0"));
-		var pc = Session.Play("game", "wait 0.1", "key S\nwait 0.1\nkey S\nwait 0.1\nkey S\nwait 0.1", "key S\nwait 0.1\nkey S\nwait 0.1\nkey S\nwait 0.1",
-			"key A", "wait 2.1", "key S", "wait 0.1");
+		const string key = "key S\nwait 0.1";
+		var pc = Session.Play("game", "wait 0.1", key, key, key, key, key, key, "key A", "wait 2.1", key);
 		Assert.Equal(6, pc.Count("tan(Clone) spawn"));
 		Assert.Equal(0.7, pc.At("sound sound g_reload"));
 		// A reload cut short by going to the title does not lock either gun in the next game.
