@@ -27,29 +27,28 @@ public class _BG_music : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		bool game_start = _Camera.game_start;
 		int level_counter = _Level_count.level_counter;
-		if (game_start == flag)
+		if (game_start)
 		{
-			if (this.sound_on != flag)
+			if (!this.sound_on)
 			{
 				// sound_on latches, so a clip is chosen and played only once. If both static flags
 				// are equal, neither clip plays, but the latch is still set.
-				this.sound_on = flag;
+				this.sound_on = true;
 				this.audio.volume = this.bg_music_vol;
-				this.audio.loop = flag;
-				if (_BG_music.main_bg_music == flag)
+				this.audio.loop = true;
+				if (_BG_music.main_bg_music)
 				{
-					if (_BG_music.zombie_bg_music != flag)
+					if (!_BG_music.zombie_bg_music)
 					{
 						this.audio.clip = this.bg_music;
 						this.audio.Play();
 					}
 				}
-				if (_BG_music.main_bg_music != flag)
+				if (!_BG_music.main_bg_music)
 				{
-					if (_BG_music.zombie_bg_music == flag)
+					if (_BG_music.zombie_bg_music)
 					{
 						this.audio.clip = this.zombie_bg;
 						this.audio.Play();
@@ -59,7 +58,7 @@ public class _BG_music : MonoBehaviour
 		}
 		// This runs every frame after the block above, so the volume ends as 1 or 0 rather than
 		// bg_music_vol.
-		if (_game_setting._sound_on == flag)
+		if (_game_setting._sound_on)
 		{
 			this.audio.volume = (float)1;
 		}

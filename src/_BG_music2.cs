@@ -21,31 +21,30 @@ public class _BG_music2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		bool game_start = _Camera.game_start ? true : false;
 		if (game_start == false)
 		{
 			// sound_on is never reset, so the clip starts at most once.
-			if (this.sound_on != flag)
+			if (!this.sound_on)
 			{
-				if (_BG_music2.boy_bg_on == flag)
+				if (_BG_music2.boy_bg_on)
 				{
-					this.sound_on = flag;
+					this.sound_on = true;
 					this.audio.volume = this.bg_music_vol;
-					this.audio.loop = flag;
+					this.audio.loop = true;
 					this.audio.clip = this.bg_boy;
 					this.audio.Play();
 				}
 			}
 		}
-		else if (game_start == flag)
+		else if (game_start)
 		{
-			if (_BG_music2.boy_bg_on != flag)
+			if (!_BG_music2.boy_bg_on)
 			{
 				this.audio.Stop();
 			}
 		}
-		if (_game_setting._sound_on == flag)
+		if (_game_setting._sound_on)
 		{
 			this.audio.volume = (float)1;
 		}

@@ -29,19 +29,18 @@ public class _Camera : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		bool setting_on = _game_setting.setting_on;
 		int mang_life = _mangto_life.mang_life;
-		if (_Camera.mangto_cam_pos == flag)
+		if (_Camera.mangto_cam_pos)
 		{
-			if (this.dead_cam_ani != flag)
+			if (!this.dead_cam_ani)
 			{
 				_Camera.game_start = false;
-				this.dead_cam_ani = flag;
+				this.dead_cam_ani = true;
 				this.dead_cam();
 			}
 		}
-		if (_Camera.game_start == flag && setting_on != flag && _Camera.mangto_cam_pos != flag)
+		if (_Camera.game_start && !setting_on && !_Camera.mangto_cam_pos)
 		{
 			this.y_pos = this.transform.position.y;
 			_Camera.x_pos = this.transform.position.x;

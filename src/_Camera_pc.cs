@@ -36,17 +36,16 @@ public class _Camera_pc : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		int mang_life = _mangto_life.mang_life;
-		if (_Camera_pc.mangto_cam_pos == flag)
+		if (_Camera_pc.mangto_cam_pos)
 		{
-			if (this.dead_cam_ani != flag)
+			if (!this.dead_cam_ani)
 			{
-				this.dead_cam_ani = flag;
+				this.dead_cam_ani = true;
 				this.dead_cam();
 			}
 		}
-		if (_Camera_pc.game_start != flag)
+		if (!_Camera_pc.game_start)
 		{
 			return;
 		}

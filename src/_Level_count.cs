@@ -39,9 +39,8 @@ public class _Level_count : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		bool game_start = _Camera.game_start;
-		if (game_start == flag)
+		if (game_start)
 		{
 			if (_Level_count.level_counter == 0)
 			{
@@ -89,50 +88,50 @@ public class _Level_count : MonoBehaviour
 			// frame. Levels 8 and above raise nothing.
 			if (_Level_count.level_counter == 2)
 			{
-				if (this.level_sound != flag)
+				if (!this.level_sound)
 				{
-					this.level_sound = flag;
-					_sound.level_up = flag;
+					this.level_sound = true;
+					_sound.level_up = true;
 				}
 			}
 			if (_Level_count.level_counter == 3)
 			{
-				if (this.level_sound == flag)
+				if (this.level_sound)
 				{
 					this.level_sound = false;
-					_sound.level_up = flag;
+					_sound.level_up = true;
 				}
 			}
 			if (_Level_count.level_counter == 4)
 			{
-				if (this.level_sound != flag)
+				if (!this.level_sound)
 				{
-					this.level_sound = flag;
-					_sound.level_up = flag;
+					this.level_sound = true;
+					_sound.level_up = true;
 				}
 			}
 			if (_Level_count.level_counter == 5)
 			{
-				if (this.level_sound == flag)
+				if (this.level_sound)
 				{
 					this.level_sound = false;
-					_sound.level_up = flag;
+					_sound.level_up = true;
 				}
 			}
 			if (_Level_count.level_counter == 6)
 			{
-				if (this.level_sound != flag)
+				if (!this.level_sound)
 				{
-					this.level_sound = flag;
-					_sound.level_up = flag;
+					this.level_sound = true;
+					_sound.level_up = true;
 				}
 			}
 			if (_Level_count.level_counter == 7)
 			{
-				if (this.level_sound == flag)
+				if (this.level_sound)
 				{
 					this.level_sound = false;
-					_sound.level_up = flag;
+					_sound.level_up = true;
 				}
 			}
 		}

@@ -22,8 +22,7 @@ public class _Paticle : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (_Paticle.paticle_on == flag)
+		if (_Paticle.paticle_on)
 		{
 			// While the flag stays up, a new coroutine starts every frame, and each one clears the
 			// flag when its wait ends.
@@ -37,10 +36,9 @@ public class _Paticle : MonoBehaviour
 
 	public virtual IEnumerator paticle()
 	{
-		bool flag = true;
-		if (_Paticle.paticle_on == flag)
+		if (_Paticle.paticle_on)
 		{
-			this.particleEmitter.emit = flag;
+			this.particleEmitter.emit = true;
 			yield return new WaitForSeconds(this.particleEmitter.minEnergy / 2);
 			_Paticle.paticle_on = false;
 			this.particleEmitter.emit = false;

@@ -23,8 +23,7 @@ public class _Paticle_box : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (_Paticle_box.box_paticle_on == flag)
+		if (_Paticle_box.box_paticle_on)
 		{
 			this.StartCoroutine_Auto(this.paticle());
 		}
@@ -36,10 +35,9 @@ public class _Paticle_box : MonoBehaviour
 
 	public virtual IEnumerator paticle()
 	{
-		bool flag = true;
-		if (_Paticle_box.box_paticle_on == flag)
+		if (_Paticle_box.box_paticle_on)
 		{
-			this.particleEmitter.emit = flag;
+			this.particleEmitter.emit = true;
 			yield return new WaitForSeconds(this.particleEmitter.minEnergy / 2);
 			_Paticle_box.box_paticle_on = false;
 			this.particleEmitter.emit = false;

@@ -9,12 +9,11 @@ public class _Setting_Sound : MonoBehaviour
 	public AudioClip s_b02; 
 	
 	public virtual void Update () {
-		bool h = true;
-		if (bu01_sound == h) {
+		if (bu01_sound) {
 			bu01_sound = false;
 			bu01_play();
 		}
-		if (bu02_sound == h) {
+		if (bu02_sound) {
 			bu02_sound = false;
 			bu02_play();
 		}

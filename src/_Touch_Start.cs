@@ -10,10 +10,9 @@ public class _Touch_Start : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		bool y = true;
 		Joystick s1 = start_TouchPad;
 		bool _setting = _game_setting.setting_on;
-		if (touch_on == y) {
+		if (touch_on) {
 			for (int i = 0; i < Input.touchCount; i++) {
 				if (Input.GetTouch(i).phase == TouchPhase.Began) {
 					if (!_setting) {

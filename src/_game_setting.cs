@@ -29,7 +29,6 @@ public class _game_setting : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		bool a = true;
 		iPhoneSettings.screenCanDarken = false;
 		if (Input.GetKeyDown(KeyCode.Escape)) {
 			Application.Quit();
@@ -43,7 +42,7 @@ public class _game_setting : MonoBehaviour
 		if (!_setting) {
 			setting_on = false;
 		}
-		if (_sound_on == a) {
+		if (_sound_on) {
 			_sound_vol = 1;
 		} else {
 			_sound_vol = 0;
@@ -63,8 +62,7 @@ public class _game_setting : MonoBehaviour
 	}
 	
 	public virtual void DoMyWindow (int windowID) {
-		bool a = true;
-		if (_sound_on == a) {
+		if (_sound_on) {
 			if (GUI.Button(new Rect(bu01_x,bu01_y,159,156), bu01, "a")) {
 				_sound_on = false;
 			}

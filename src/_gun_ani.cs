@@ -18,19 +18,18 @@ public class _gun_ani : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		bool game_start = _Camera.game_start;
 		bool tan_loads = _guns.tan_loads;
-		if (game_start == flag)
+		if (game_start)
 		{
-			if (_gun_ani.fire_on == flag)
+			if (_gun_ani.fire_on)
 			{
 				_gun_ani.fire_on = false;
 				this.animation.Play("gun_fire");
 			}
 			else
 			{
-				if (tan_loads == flag)
+				if (tan_loads)
 				{
 					this.animation.CrossFade("gun_reload");
 				}

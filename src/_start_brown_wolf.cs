@@ -28,12 +28,11 @@
 
 		public virtual void Update()
 		{
-			bool yes = true;
 			int random_num = 0;
 			random_num = _main.prefab_random;
 			bool game_start = _Camera.game_start;
 			int level_counter = _Level_count.level_counter;
-			if (!(game_start == yes && level_counter >= 6 && !prefab_on))
+			if (!(game_start && level_counter >= 6 && !prefab_on))
 			{
 				return;
 			}
@@ -47,8 +46,7 @@
 
 		public virtual IEnumerator prefab_wolf()
 		{
-			bool yes = true;
-			if (prefab_on == yes)
+			if (prefab_on)
 			{
 				UnityEngine.Object original = projectile;
 				Vector3 position = transform.position;

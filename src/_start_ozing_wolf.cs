@@ -23,7 +23,6 @@
 
 		public virtual void Update()
 		{
-			bool yes = true;
 			int random_num = 0;
 			random_num = _main.prefab_random;
 			bool game_start = _Camera.game_start;
@@ -31,7 +30,7 @@
 			// The cast truncates toward zero, so the check below refuses only whole parts of 2 or
 			// more: an x_pos of 1.9 becomes 1 and spawns, while 2.1 becomes 2 and does not.
 			x_position = checked((int)_Camera.x_pos);
-			if (game_start != yes || level_counter < 3 || x_position >= 1.40F || prefab_on || random_num != random_count)
+			if (!game_start || level_counter < 3 || x_position >= 1.40F || prefab_on || random_num != random_count)
 			{
 				return;
 			}
@@ -41,8 +40,7 @@
 
 		public virtual IEnumerator prefab_wolf()
 		{
-			bool yes = true;
-			if (prefab_on == yes)
+			if (prefab_on)
 			{
 				UnityEngine.Object original = projectile;
 				Vector3 position = transform.position;

@@ -31,13 +31,12 @@
 
 		public virtual void Update()
 		{
-			bool yes = true;
 			bool game_start = _Camera.game_start;
 			int level_counter = _Level_count.level_counter;
 			int level_counter2 = _Level_count.level_counter;
 			int random_num = 0;
 			random_num = _main.prefab_random;
-			if (game_start != yes || level_counter2 < 3 || level_counter2 >= 9 || prefab_on || random_num != start_num)
+			if (!game_start || level_counter2 < 3 || level_counter2 >= 9 || prefab_on || random_num != start_num)
 			{
 				return;
 			}
@@ -47,8 +46,7 @@
 
 		public virtual IEnumerator tan_box()
 		{
-			bool yes = true;
-			if (prefab_on == yes)
+			if (prefab_on)
 			{
 				UnityEngine.Object original = projectile;
 				Vector3 position = transform.position;

@@ -25,14 +25,13 @@
 
 		public virtual void Update()
 		{
-			bool yes = true;
 			int random_num = 0;
 			random_num = _main.prefab_random;
 			bool game_start = _Camera.game_start;
 			int level_counter = _Level_count.level_counter;
 			int mang_life = 0;
 			mang_life = _mangto_life.mang_life;
-			if (game_start != yes || level_counter < 5 || level_counter >= 9 || mang_life > 4 || prefab_on || random_num != random_count)
+			if (!game_start || level_counter < 5 || level_counter >= 9 || mang_life > 4 || prefab_on || random_num != random_count)
 			{
 				return;
 			}
@@ -42,8 +41,7 @@
 
 		public virtual IEnumerator prefab_wolf()
 		{
-			bool yes = true;
-			if (prefab_on == yes)
+			if (prefab_on)
 			{
 				UnityEngine.Object original = projectile;
 				Vector3 position = transform.position;

@@ -30,11 +30,10 @@
 
 		public virtual void Update()
 		{
-			bool yes = true;
 			bool game_start = _Camera.game_start;
 			int tan_num = 0;
 			tan_num = _guns.tan_num;
-			if (game_start != yes)
+			if (!game_start)
 			{
 				guiTexture.texture = tan_none;
 			}

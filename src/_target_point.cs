@@ -31,19 +31,18 @@
 
 		public virtual void Update()
 		{
-			bool yes = true;
 			bool game_start = _Camera.game_start;
 			bool tan_loads = _guns.tan_loads;
-			if (game_start != yes)
+			if (!game_start)
 			{
 				guiTexture.texture = target_img01;
 				return;
 			}
-			if (target_img == yes && !tan_loads)
+			if (target_img && !tan_loads)
 			{
 				img_change();
 			}
-			else if (tan_loads == yes)
+			else if (tan_loads)
 			{
 				guiTexture.texture = target_img01;
 			}
@@ -55,8 +54,7 @@
 
 		public virtual void img_change()
 		{
-			bool yes = true;
-			if (target_img == yes)
+			if (target_img)
 			{
 				guiTexture.texture = target_img03;
 				// Clearing the flag here means the next frame falls back to target_img02 or

@@ -84,44 +84,43 @@
 
 		public virtual void Update()
 		{
-			bool yes = true;
 			bool game_start = _Camera.game_start;
-			if (game_start != yes)
+			if (!game_start)
 			{
 				return;
 			}
 			// add stays set while a pop-up shows, so a flag raised meanwhile waits for it to end.
-			if (add10 == yes && !add)
+			if (add10 && !add)
 			{
 				add = true;
 				StartCoroutine_Auto(count_10());
 			}
-			if (add20 == yes && !add)
+			if (add20 && !add)
 			{
 				add = true;
 				StartCoroutine_Auto(count_20());
 			}
-			if (add30 == yes && !add)
+			if (add30 && !add)
 			{
 				add = true;
 				StartCoroutine_Auto(count_30());
 			}
-			if (add40 == yes && !add)
+			if (add40 && !add)
 			{
 				add = true;
 				StartCoroutine_Auto(count_40());
 			}
-			if (add50 == yes && !add)
+			if (add50 && !add)
 			{
 				add = true;
 				StartCoroutine_Auto(count_50());
 			}
-			if (add60 == yes && !add)
+			if (add60 && !add)
 			{
 				add = true;
 				StartCoroutine_Auto(count_60());
 			}
-			if (add70 == yes && !add)
+			if (add70 && !add)
 			{
 				add = true;
 				StartCoroutine_Auto(count_70());
@@ -136,8 +135,7 @@
 		/// </summary>
 		public virtual IEnumerator count_10()
 		{
-			bool yes = true;
-			if (add == yes)
+			if (add)
 			{
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
@@ -152,8 +150,7 @@
 
 		public virtual IEnumerator count_20()
 		{
-			bool yes = true;
-			if (add == yes)
+			if (add)
 			{
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
@@ -168,8 +165,7 @@
 
 		public virtual IEnumerator count_30()
 		{
-			bool yes = true;
-			if (add == yes)
+			if (add)
 			{
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
@@ -184,8 +180,7 @@
 
 		public virtual IEnumerator count_40()
 		{
-			bool yes = true;
-			if (add == yes)
+			if (add)
 			{
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
@@ -200,8 +195,7 @@
 
 		public virtual IEnumerator count_50()
 		{
-			bool yes = true;
-			if (add == yes)
+			if (add)
 			{
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
@@ -216,8 +210,7 @@
 
 		public virtual IEnumerator count_60()
 		{
-			bool yes = true;
-			if (add == yes)
+			if (add)
 			{
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);
@@ -232,8 +225,7 @@
 
 		public virtual IEnumerator count_70()
 		{
-			bool yes = true;
-			if (add == yes)
+			if (add)
 			{
 				Vector3 translation = new Vector3(0.00F, Time.deltaTime * 0.06F, 0.00F);
 				transform.Translate(translation);

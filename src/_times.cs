@@ -47,9 +47,8 @@
 
 		public virtual void Update()
 		{
-			bool yes = true;
 			bool game_start = _Camera.game_start;
-			if (game_start != yes)
+			if (!game_start)
 			{
 				return;
 			}
@@ -66,13 +65,13 @@
 			{
 				// Each frame that font_color stays raised starts another font_col; the first one
 				// to finish clears the flags.
-				if (font_color == yes)
+				if (font_color)
 				{
 					color_change = true;
 					StartCoroutine_Auto(font_col());
 				}
 			}
-			if (tan_miss != yes)
+			if (!tan_miss)
 			{
 				return;
 			}
@@ -82,8 +81,7 @@
 
 		public virtual IEnumerator font_col()
 		{
-			bool yes = true;
-			if (color_change == yes)
+			if (color_change)
 			{
 				guiText.material.color = new Color(0.00F, 0.30F, 1.00F, 1.00F);
 				yield return new WaitForSeconds(1.00F);

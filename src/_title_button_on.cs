@@ -7,9 +7,8 @@ public class _title_button_on : MonoBehaviour
 	public Texture2D bu_on; 
 	
 	public virtual void Update () {
-		bool h = true;
 		bool a = _title_logo.title_button_on;
-		if (a == h) {
+		if (a) {
 			guiTexture.texture = bu_on;
 		} else {
 			guiTexture.texture = bu_null;

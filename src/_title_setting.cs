@@ -54,9 +54,8 @@ public class _title_setting : MonoBehaviour
 	}
 	
 	public virtual void DoMyWindow (int windowID) {
-		bool h = true;
 		bool a = _game_setting._sound_on;
-		if (a == h) {
+		if (a) {
 			if (GUI.Button(new Rect(bu01_x,bu01_y,159,156), bu01, "a")) {
 				_Setting_Sound.bu02_sound = true;
 				_game_setting._sound_on = false;

@@ -16,8 +16,7 @@ public class _title_wolf : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		bool gh = true;
-		if (wolf_cry == gh) {
+		if (wolf_cry) {
 			wolf_cry = false;
 			texture_on = true;
 			StartCoroutine_Auto(wolf_crying());
@@ -28,8 +27,7 @@ public class _title_wolf : MonoBehaviour
 	}
 	
 	public virtual IEnumerator wolf_crying () {
-		bool gh = true;
-		if (texture_on == gh) {
+		if (texture_on) {
 			texture_on = false;
 			renderer.material.mainTexture = material2;
 			yield return new WaitForSeconds(6);

@@ -12,8 +12,7 @@ public class _touch_screen : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		bool h = true;
-		if (touch_screen == h) {
+		if (touch_screen) {
 			if (textures.Length == 0) return;
 			int index = (int)(Time.time / changeInterval);
 			index %= textures.Length;

@@ -39,15 +39,14 @@
 
 		public virtual void Update()
 		{
-			bool yes = true;
 			bool game_start = _Camera.game_start;
 			float x = transform.position.x;
-			if (game_start != yes)
+			if (!game_start)
 			{
 				animation.Stop();
 				return;
 			}
-			if (ran == yes)
+			if (ran)
 			{
 				StartCoroutine_Auto(ran_start());
 			}
@@ -82,8 +81,7 @@
 
 		public virtual IEnumerator event_ani()
 		{
-			bool yes = true;
-			if (ani_change == yes)
+			if (ani_change)
 			{
 				Vector3 translation = UnityEngine.Vector3.forward * Time.deltaTime * walk_speed;
 				transform.Translate(translation);
@@ -97,8 +95,7 @@
 
 		public virtual IEnumerator wolf_attak()
 		{
-			bool yes = true;
-			if (wolf_01 == yes)
+			if (wolf_01)
 			{
 				_mangto.mangto_attack = true;
 				animation.CrossFade("w01_attack");
@@ -112,8 +109,7 @@
 
 		public virtual IEnumerator ran_start()
 		{
-			bool yes = true;
-			if (ran == yes)
+			if (ran)
 			{
 				ran = false;
 				yield return new WaitForSeconds(2.00F);

@@ -21,9 +21,8 @@ public class _wolf_cry_sound : MonoBehaviour
 
     public virtual void Update()
     {
-        bool bool_ = true;
         bool cry = _title_wolf.wolf_cry;
-        if (cry == bool_)
+        if (cry)
         {
             cry_on = true;
             crying();
@@ -32,8 +31,7 @@ public class _wolf_cry_sound : MonoBehaviour
 
     public virtual void crying()
     {
-        bool bool_ = true;
-        if (cry_on == bool_)
+        if (cry_on)
         {
             cry_on = false;
             this.audio.PlayOneShot(wolf);

@@ -17,8 +17,7 @@ public class intro : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		bool gh = true;
-		if (logo_on == gh) {
+		if (logo_on) {
 			StartCoroutine_Auto(logo2());
 		}
 	}
@@ -36,8 +35,7 @@ public class intro : MonoBehaviour
 	}
 	
 	public virtual IEnumerator logo2 () {
-		bool on = true;
-		if (logo_on == on) {
+		if (logo_on) {
 			logo_on = false;
 			float alpha = Mathf.Lerp(1,1,1);
 			Color color = guiTexture.color;

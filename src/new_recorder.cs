@@ -11,9 +11,8 @@ public class new_recorder : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		bool h = true;
 		bool a = bg_ani.new_score;
-		if (a == h) {
+		if (a) {
 			if (!ani_start) { 
 				ani_play();
 			}

@@ -13,9 +13,8 @@ public class title_bg_sound : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		bool h = true;
 		bool a = _game_setting._sound_on;
-		if (a == h) {
+		if (a) {
 			audio.volume = 1;
 		} else {
 			audio.volume = 0;
