@@ -22,21 +22,15 @@ public class SmoothFollow2D : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = Mathf.SmoothDamp(this.thisTransform.position.x, this.target.position.x, ref this.velocity.x, this.smoothTime);
+		float x = Mathf.SmoothDamp(this.thisTransform.position.x, this.target.position.x, ref this.velocity.x, this.smoothTime);
 		Vector3 position = this.thisTransform.position;
-		float x2;
-		Vector3 vector;
-		float x;
-		position.x = x = (x2 = num);
-		Vector3 position2;
-		this.thisTransform.position = (position2 = (vector = position));
+		position.x = x;
+		this.thisTransform.position = position;
 		// The position is read again after the x write, so the y step keeps the new x.
-		float num2 = Mathf.SmoothDamp(this.thisTransform.position.y, this.target.position.y, ref this.velocity.y, this.smoothTime);
-		Vector3 vector2 = this.thisTransform.position;
-		float y2;
-		vector2.y = (y2 = num2);
-		Vector3 position3;
-		this.thisTransform.position = (position3 = vector2);
+		float y = Mathf.SmoothDamp(this.thisTransform.position.y, this.target.position.y, ref this.velocity.y, this.smoothTime);
+		position = this.thisTransform.position;
+		position.y = y;
+		this.thisTransform.position = position;
 	}
 
 	public virtual void Main()

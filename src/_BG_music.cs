@@ -28,7 +28,6 @@ public class _BG_music : MonoBehaviour
 	public virtual void Update()
 	{
 		bool game_start = _Camera.game_start;
-		int level_counter = _Level_count.level_counter;
 		if (game_start)
 		{
 			if (!this.sound_on)

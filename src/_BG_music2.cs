@@ -21,7 +21,7 @@ public class _BG_music2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool game_start = _Camera.game_start ? true : false;
+		bool game_start = _Camera.game_start;
 		if (game_start == false)
 		{
 			// sound_on is never reset, so the clip starts at most once.

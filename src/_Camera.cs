@@ -30,7 +30,6 @@ public class _Camera : MonoBehaviour
 	public virtual void Update()
 	{
 		bool setting_on = _game_setting.setting_on;
-		int mang_life = _mangto_life.mang_life;
 		if (_Camera.mangto_cam_pos)
 		{
 			if (!this.dead_cam_ani)

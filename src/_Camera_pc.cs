@@ -36,7 +36,6 @@ public class _Camera_pc : MonoBehaviour
 
 	public virtual void Update()
 	{
-		int mang_life = _mangto_life.mang_life;
 		if (_Camera_pc.mangto_cam_pos)
 		{
 			if (!this.dead_cam_ani)

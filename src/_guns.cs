@@ -49,14 +49,14 @@ public class _guns : MonoBehaviour {
 		if(fire_shot == true)
 		{
 			fire_shot = false;
-			Object tanCloneProjectile = Instantiate(projectile, transform.position, transform.rotation);
+			Instantiate(projectile, transform.position, transform.rotation);
 		}
 	}
 	void  santan_fire (){
 		if(fire_shot == true)
 		{
 			fire_shot = false;
-			Object tanCloneProjectile1 = Instantiate(san_tan, transform.position, transform.rotation);
+			Instantiate(san_tan, transform.position, transform.rotation);
 		}
 	}
 	IEnumerator  tan_load (){

@@ -49,10 +49,10 @@ public class _guns_pc : MonoBehaviour {
 		}
 	}
 	void  shot_fire (){
-		Object tanCloneProjectile = Instantiate(projectile, transform.position, transform.rotation);
+		Instantiate(projectile, transform.position, transform.rotation);
 	}
 	void  santan_fire (){
-		Object tanCloneProjectile1 = Instantiate(san_tan, transform.position, transform.rotation);
+		Instantiate(san_tan, transform.position, transform.rotation);
 	}
 	IEnumerator  tan_load (){
 		if(tan_loads == true)

@@ -38,7 +38,7 @@ public class _start_blue_wolf : MonoBehaviour {
 	IEnumerator  prefab_wolf (){
 		if(prefab_on == true)
 		{
-		GameObject clone = (GameObject)Instantiate(projectile, transform.position, transform.rotation);
+		Instantiate(projectile, transform.position, transform.rotation);
 		
 		yield return new WaitForSeconds(3);
 		prefab_on = false;

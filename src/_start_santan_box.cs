@@ -33,10 +33,8 @@
 		{
 			bool game_start = _Camera.game_start;
 			int level_counter = _Level_count.level_counter;
-			int level_counter2 = _Level_count.level_counter;
-			int random_num = 0;
-			random_num = _main.prefab_random;
-			if (!game_start || level_counter2 < 3 || level_counter2 >= 9 || prefab_on || random_num != start_num)
+			int random_num = _main.prefab_random;
+			if (!game_start || level_counter < 3 || level_counter >= 9 || prefab_on || random_num != start_num)
 			{
 				return;
 			}
@@ -48,10 +46,7 @@
 		{
 			if (prefab_on)
 			{
-				UnityEngine.Object original = projectile;
-				Vector3 position = transform.position;
-				Quaternion rotation = transform.rotation;
-				GameObject clone = (GameObject)UnityEngine.Object.Instantiate(original, position, rotation);
+				Instantiate(projectile, transform.position, transform.rotation);
 				yield return new WaitForSeconds(5.00F);
 				box_destroy = true;
 				yield return new WaitForSeconds(30.00F);

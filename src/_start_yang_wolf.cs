@@ -25,12 +25,10 @@
 
 		public virtual void Update()
 		{
-			int random_num = 0;
-			random_num = _main.prefab_random;
+			int random_num = _main.prefab_random;
 			bool game_start = _Camera.game_start;
 			int level_counter = _Level_count.level_counter;
-			int mang_life = 0;
-			mang_life = _mangto_life.mang_life;
+			int mang_life = _mangto_life.mang_life;
 			if (!game_start || level_counter < 5 || level_counter >= 9 || mang_life > 4 || prefab_on || random_num != random_count)
 			{
 				return;
@@ -43,10 +41,7 @@
 		{
 			if (prefab_on)
 			{
-				UnityEngine.Object original = projectile;
-				Vector3 position = transform.position;
-				Quaternion rotation = transform.rotation;
-				GameObject clone = (GameObject)UnityEngine.Object.Instantiate(original, position, rotation);
+				Instantiate(projectile, transform.position, transform.rotation);
 				yield return new WaitForSeconds(80.00F);
 				prefab_on = false;
 			}

@@ -23,8 +23,7 @@
 
 		public virtual void Update()
 		{
-			int random_num = 0;
-			random_num = _main.prefab_random;
+			int random_num = _main.prefab_random;
 			bool game_start = _Camera.game_start;
 			int level_counter = _Level_count.level_counter;
 			if (!(game_start && level_counter >= 9 && !prefab_on))
@@ -45,10 +44,7 @@
 		{
 			if (prefab_on)
 			{
-				UnityEngine.Object original = projectile;
-				Vector3 position = transform.position;
-				Quaternion rotation = transform.rotation;
-				GameObject clone = (GameObject)UnityEngine.Object.Instantiate(original, position, rotation);
+				Instantiate(projectile, transform.position, transform.rotation);
 				yield return new WaitForSeconds(5.00F);
 				prefab_on = false;
 			}

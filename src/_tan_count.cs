@@ -31,21 +31,18 @@
 		public virtual void Update()
 		{
 			bool game_start = _Camera.game_start;
-			int tan_num = 0;
-			tan_num = _guns.tan_num;
+			int tan_num = _guns.tan_num;
 			if (!game_start)
 			{
 				guiTexture.texture = tan_none;
 			}
 			else if (tan_num == 0)
 			{
-				int frame = 0;
-				int index = 0;
 				// Frames advance every changeInterval seconds and wrap around the array. At
 				// Time.time 2.0 with an interval of 0.33 the frame is 6, so with 4 textures index
 				// 2 shows. The array needs at least one entry.
-				frame = checked((int)(Time.time / changeInterval));
-				index = frame % tan_img00.Length;
+				int frame = checked((int)(Time.time / changeInterval));
+				int index = frame % tan_img00.Length;
 				guiTexture.texture = tan_img00[index];
 			}
 			else if (tan_num == 1)
