@@ -11,7 +11,7 @@ public class UI_tan_num : MonoBehaviour
 	public virtual void Update()
 	{
 		int value = _guns.tan_num;
-		this.guiText.text = RuntimeServices.op_Addition(string.Empty, (object)value);
+		this.guiText.text = RuntimeServices.op_Addition(string.Empty, value);
 	}
 
 	public virtual void Main()

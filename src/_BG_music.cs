@@ -9,7 +9,7 @@ using UnityEngine;
 public class _BG_music : MonoBehaviour
 {
 	public AudioClip bg_music;
-	public float bg_music_vol = (float)0.6;
+	public float bg_music_vol = 0.6f;
 	public bool sound_on;
 
 	public static bool main_bg_music = true;
@@ -59,11 +59,11 @@ public class _BG_music : MonoBehaviour
 		// bg_music_vol.
 		if (_game_setting._sound_on)
 		{
-			this.audio.volume = (float)1;
+			this.audio.volume = 1;
 		}
 		else
 		{
-			this.audio.volume = (float)0;
+			this.audio.volume = 0;
 		}
 	}
 

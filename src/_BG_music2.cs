@@ -10,7 +10,7 @@ using UnityEngine;
 public class _BG_music2 : MonoBehaviour
 {
 	public AudioClip bg_boy;
-	public float bg_music_vol = (float)1;
+	public float bg_music_vol = 1;
 	public bool sound_on;
 
 	public static bool boy_bg_on;
@@ -46,11 +46,11 @@ public class _BG_music2 : MonoBehaviour
 		}
 		if (_game_setting._sound_on)
 		{
-			this.audio.volume = (float)1;
+			this.audio.volume = 1;
 		}
 		else
 		{
-			this.audio.volume = (float)0;
+			this.audio.volume = 0;
 		}
 	}
 

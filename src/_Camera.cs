@@ -9,7 +9,7 @@ using UnityEngine;
 [Serializable]
 public class _Camera : MonoBehaviour
 {
-	public float turnSpeed = (float)0.5;
+	public float turnSpeed = 0.5f;
 	public static bool game_start;
 	public static bool mangto_cam_pos;
 	public static float x_pos;
@@ -46,21 +46,21 @@ public class _Camera : MonoBehaviour
 			// Acceleration is negated, so a device y of 0.4 with turnSpeed 0.5 translates by -0.2
 			// in local x.
 			Vector3 acceleration = -Input.acceleration;
-			if (_Camera.x_pos > (float)(-6) && _Camera.x_pos < (float)10.5)
+			if (_Camera.x_pos > -6 && _Camera.x_pos < 10.5f)
 			{
 				float num = acceleration.y * this.turnSpeed;
-				this.transform.Translate(num, (float)0, (float)0);
+				this.transform.Translate(num, 0, 0);
 			}
 			// x_pos is taken before the move, so an overshoot is caught on the next frame and x is
 			// put just inside the range, which lets the move check pass again.
-			if (_Camera.x_pos <= (float)(-6))
+			if (_Camera.x_pos <= -6)
 			{
 				Vector3 position = this.transform.position;
 				position.x = -5.99f;
 				this.transform.position = position;
 				iPhoneUtils.Vibrate();
 			}
-			if (_Camera.x_pos >= (float)10.5)
+			if (_Camera.x_pos >= 10.5f)
 			{
 				Vector3 position2 = this.transform.position;
 				position2.x = 10.499f;

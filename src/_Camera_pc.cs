@@ -26,7 +26,7 @@ public class _Camera_pc : MonoBehaviour
 	{
 		_Camera_pc.game_start = false;
 		_Camera_pc.mangto_cam_pos = false;
-		_Camera_pc.x_pos = (float)0;
+		_Camera_pc.x_pos = 0;
 	}
 
 	public virtual void Start()
@@ -54,7 +54,7 @@ public class _Camera_pc : MonoBehaviour
 		// x_pos is taken before the move, so the clamp acts on the next frame.
 		if (_Camera_pc.x_pos >= -5.2f && _Camera_pc.x_pos <= 10.4f)
 		{
-			this.transform.Translate(num, (float)0, (float)0);
+			this.transform.Translate(num, 0, 0);
 		}
 		else if (_Camera_pc.x_pos < -5.2f)
 		{

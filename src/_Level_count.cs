@@ -24,7 +24,7 @@ public class _Level_count : MonoBehaviour
 	/// Frames shown in turn from level 9 onward, each for changeInterval seconds.
 	/// </summary>
 	public Texture[] textures;
-	public float changeInterval = (float)0.33;
+	public float changeInterval = 0.33f;
 	public bool level_sound;
 
 	static _Level_count()
@@ -140,12 +140,12 @@ public class _Level_count : MonoBehaviour
 	public virtual void zombie_on()
 	{
 		// An empty array leaves the current texture in place.
-		if (Extensions.get_length((System.Array)this.textures) != 0)
+		if (Extensions.get_length(this.textures) != 0)
 		{
 			// Time.time 1.0 with an interval of 0.33 gives 3, and modulo a 3-frame array that
 			// selects frame 0.
 			int num = checked((int)(Time.time / this.changeInterval));
-			num %= Extensions.get_length((System.Array)this.textures);
+			num %= Extensions.get_length(this.textures);
 			this.guiTexture.texture = this.textures[num];
 		}
 	}

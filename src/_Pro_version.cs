@@ -11,8 +11,8 @@ using UnityEngine;
 public class _Pro_version : MonoBehaviour
 {
 	public string txt = string.Empty;
-	public float times = (float)0.5;
-	public float R = (float)1;
+	public float times = 0.5f;
+	public float R = 1;
 	public float G;
 	public float B;
 
@@ -25,7 +25,7 @@ public class _Pro_version : MonoBehaviour
 
 	public virtual void Update()
 	{
-		this.guiText.material.color = new Color(this.R, this.G, this.B, (float)1);
+		this.guiText.material.color = new Color(this.R, this.G, this.B, 1);
 	}
 
 	public virtual void Main()

@@ -46,7 +46,7 @@ public class _gun_ani : MonoBehaviour
 		// Clips loop by default, fire and reload play once, idle sits on layer -1, and then every
 		// clip is stopped.
 		this.animation.wrapMode = WrapMode.Loop;
-		this.animation["gun_idle"].layer = -(int)1;
+		this.animation["gun_idle"].layer = -1;
 		this.animation["gun_fire"].wrapMode = WrapMode.Once;
 		this.animation["gun_reload"].wrapMode = WrapMode.Once;
 		this.animation.Stop();

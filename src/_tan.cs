@@ -13,7 +13,7 @@
 
 		public virtual void Update()
 		{
-			UnityEngine.Physics.gravity = new Vector3(0.00F, (0.00F - 1.00F), 0.00F);
+			UnityEngine.Physics.gravity = new Vector3(0.00F, -1.00F, 0.00F);
 		}
 
 		public virtual void OnCollisionEnter(Collision collision)
