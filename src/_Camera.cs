@@ -48,8 +48,8 @@ public class _Camera : MonoBehaviour
 			Vector3 acceleration = -Input.acceleration;
 			if (_Camera.x_pos > -6 && _Camera.x_pos < 10.5f)
 			{
-				float num = acceleration.y * this.turnSpeed;
-				this.transform.Translate(num, 0, 0);
+				float step = acceleration.y * this.turnSpeed;
+				this.transform.Translate(step, 0, 0);
 			}
 			// x_pos is taken before the move, so an overshoot is caught on the next frame and x is
 			// put just inside the range, which lets the move check pass again.

@@ -49,12 +49,12 @@ public class _Camera_pc : MonoBehaviour
 			return;
 		}
 		float axis = Input.GetAxis("Mouse X");
-		float num = this.Speed_x * axis;
+		float step = this.Speed_x * axis;
 		_Camera_pc.x_pos = this.transform.position.x;
 		// x_pos is taken before the move, so the clamp acts on the next frame.
 		if (_Camera_pc.x_pos >= -5.2f && _Camera_pc.x_pos <= 10.4f)
 		{
-			this.transform.Translate(num, 0, 0);
+			this.transform.Translate(step, 0, 0);
 		}
 		else if (_Camera_pc.x_pos < -5.2f)
 		{

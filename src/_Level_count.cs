@@ -144,9 +144,9 @@ public class _Level_count : MonoBehaviour
 		{
 			// Time.time 1.0 with an interval of 0.33 gives 3, and modulo a 3-frame array that
 			// selects frame 0.
-			int num = checked((int)(Time.time / this.changeInterval));
-			num %= Extensions.get_length(this.textures);
-			this.guiTexture.texture = this.textures[num];
+			int index = checked((int)(Time.time / this.changeInterval));
+			index %= Extensions.get_length(this.textures);
+			this.guiTexture.texture = this.textures[index];
 		}
 	}
 

@@ -5,11 +5,11 @@ public class _Start_touch : MonoBehaviour
 {
 	
 	public virtual void Update () {
-		Touch[] tArray_1 = Input.touches;
-		int i_1 = 0;
-		int len_1 = tArray_1.Length;
-		while(i_1 < len_1) {
-			Touch tA = tArray_1[i_1];
+		Touch[] touches = Input.touches;
+		int i = 0;
+		int count = touches.Length;
+		while(i < count) {
+			Touch tA = touches[i];
 			if (tA.phase == TouchPhase.Began) {
 				var ray = Camera.main.ScreenPointToRay(tA.position);
 				var hit = new RaycastHit();
@@ -17,7 +17,7 @@ public class _Start_touch : MonoBehaviour
 					Application.LoadLevel("manual");
 				}
 			}
-			i_1 += 1;
+			i += 1;
 		}
 	}
 	public virtual void Main () {

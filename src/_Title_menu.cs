@@ -7,16 +7,14 @@ public class _Title_menu : MonoBehaviour
 	public Joystick right_TouchPad; 
 	
 	public virtual void Update () {
-		Joystick s1 = left_TouchPad;
-		Joystick s2 = right_TouchPad;
 		bool _setting = _game_setting.setting_on;
 		for (int i = 0; i < Input.touchCount; i++) {
 			if (Input.GetTouch(i).phase == TouchPhase.Began) {
 				if (!_setting) {
-					if (s1.IsFingerDown()) {
+					if (left_TouchPad.IsFingerDown()) {
 						Application.LoadLevel("help");
 					}
-					if (s2.IsFingerDown()) {
+					if (right_TouchPad.IsFingerDown()) {
 						Application.LoadLevel("credit");
 					}
 				}

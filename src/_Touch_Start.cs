@@ -10,13 +10,12 @@ public class _Touch_Start : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		Joystick s1 = start_TouchPad;
 		bool _setting = _game_setting.setting_on;
 		if (touch_on) {
 			for (int i = 0; i < Input.touchCount; i++) {
 				if (Input.GetTouch(i).phase == TouchPhase.Began) {
 					if (!_setting) {
-						if (s1.IsFingerDown()) {
+						if (start_TouchPad.IsFingerDown()) {
 							Application.LoadLevel("manual");
 						}
 					}

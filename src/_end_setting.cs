@@ -54,13 +54,13 @@ public class _end_setting : MonoBehaviour
 	}
 	
 	public virtual void DoMyWindow (int windowID) {
-		bool a = _game_setting._sound_on;
-		if (a) {
+		bool sound_on = _game_setting._sound_on;
+		if (sound_on) {
 			if (GUI.Button(new Rect(bu01_x,bu01_y,159,156), bu01, "a")) {
 				_Setting_Sound.bu02_sound = true;
 				_game_setting._sound_on = false;
 			}
-		} else if (!a) {
+		} else if (!sound_on) {
 			if (GUI.Button(new Rect(bu01_x,bu01_y,159,156), bu01a, "a")) {
 				_Setting_Sound.bu02_sound = true;
 				_game_setting._sound_on = true;

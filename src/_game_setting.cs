@@ -51,11 +51,11 @@ public class _game_setting : MonoBehaviour
 	
 	public virtual void OnGUI () {
 		if (gSkin) {
-			bool a = _mangto_life.mang_slow;
-			if (_setting && !a) {
+			bool mang_slow = _mangto_life.mang_slow;
+			if (_setting && !mang_slow) {
 				windowRect = GUI.Window(0, windowRect, DoMyWindow, win, "My Window");
 				Time.timeScale = 0;
-			} else if (!_setting && !a) {
+			} else if (!_setting && !mang_slow) {
 				Time.timeScale = 1;
 			}
 		}

@@ -7,8 +7,7 @@ public class _title_button_on : MonoBehaviour
 	public Texture2D bu_on; 
 	
 	public virtual void Update () {
-		bool a = _title_logo.title_button_on;
-		if (a) {
+		if (_title_logo.title_button_on) {
 			guiTexture.texture = bu_on;
 		} else {
 			guiTexture.texture = bu_null;

@@ -11,8 +11,7 @@ public class new_recorder : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		bool a = bg_ani.new_score;
-		if (a) {
+		if (bg_ani.new_score) {
 			if (!ani_start) { 
 				ani_play();
 			}

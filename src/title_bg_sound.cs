@@ -13,8 +13,7 @@ public class title_bg_sound : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		bool a = _game_setting._sound_on;
-		if (a) {
+		if (_game_setting._sound_on) {
 			audio.volume = 1;
 		} else {
 			audio.volume = 0;
